@@ -1,0 +1,8 @@
+namespace ExchangeMailBoxCleaner
+{
+    class UserBean
+    {
+        public string userName = "";
+        public string ou = "";
+    }
+}
