@@ -154,12 +154,12 @@ namespace ExchangeMailBoxCleaner
 
         private static void checkAndCreateLogFolder()
         {
-            bool retVal = Directory.Exists(@"logs");
+            bool retVal = Directory.Exists(@"Logs");
             if (!retVal)
             {
-                Directory.CreateDirectory(@"logs");
+                Directory.CreateDirectory(@"Logs");
 
-                retVal = Directory.Exists(@"logs");
+                retVal = Directory.Exists(@"Logs");
                 if (retVal)
                 {
                     Logging.writeLog("Logs Folder Created", Logging.INFO);

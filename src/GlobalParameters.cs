@@ -1,0 +1,7 @@
+namespace ExchangeMailBoxCleaner
+{
+    class GlobalParameters
+    {
+        public static string APP_PATH = "";
+    }
+}
