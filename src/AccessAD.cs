@@ -25,7 +25,7 @@ namespace ExchangeMailBoxCleaner
                 DirectorySearcher deSearch = new DirectorySearcher(entry);
                 // Matches plain users, mailbox users, contacts, groups and public folders with
                 // exactly this nickname. The user text is escaped first.
-                deSearch.Filter = "(& (mailnickname=" + escapeLdapFilter(user) + ") (|(&(objectCategory=person)(objectClass=user)(!(homeMDB=*))(!(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=user)(|(homeMDB=*)(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=contact))(objectCategory=group)(objectCategory=publicFolder) ))";
+                deSearch.Filter = "(&(mailnickname=" + escapeLdapFilter(user) + ")(|(&(objectCategory=person)(objectClass=user)(!(homeMDB=*))(!(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=user)(|(homeMDB=*)(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=contact))(objectCategory=group)(objectCategory=publicFolder)))";
 
                 deSearch.PropertiesToLoad.Add("samaccountname");
                 deSearch.PropertiesToLoad.Add("distinguishedName");
@@ -149,7 +149,7 @@ namespace ExchangeMailBoxCleaner
                 entry = new DirectoryEntry("LDAP://" + rootDomainNamingContext);
 
                 DirectorySearcher deSearch = new DirectorySearcher(entry);
-                deSearch.Filter = "(& (mailnickname=*) (|(&(objectCategory=person)(objectClass=user)(!(homeMDB=*))(!(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=user)(|(homeMDB=*)(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=contact))(objectCategory=group)(objectCategory=publicFolder) ))";
+                deSearch.Filter = "(&(mailnickname=*)(|(&(objectCategory=person)(objectClass=user)(!(homeMDB=*))(!(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=user)(|(homeMDB=*)(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=contact))(objectCategory=group)(objectCategory=publicFolder)))";
                 deSearch.PropertiesToLoad.Add("samaccountname");
                 deSearch.PropertiesToLoad.Add("distinguishedName");
 
