@@ -88,5 +88,12 @@ namespace ExchangeMailBoxCleaner.Tests
             Assert.Contains("SerialNo=" + RefusedSerial, written);
         }
 
+        [Fact]
+        public void SerialDecodesToItsExpiryDate()
+        {
+            Assert.Equal(new DateTime(2027, 1, 31), Alvelix.getExpiryDate(RefusedSerial));
+            Assert.Equal(30, Alvelix.getDaysLeft("2027-01-01", RefusedSerial));
+            Assert.Equal(0, Alvelix.getDaysLeft("2027-01-01", "T1"));
+        }
     }
 }
