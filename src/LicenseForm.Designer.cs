@@ -13,8 +13,6 @@ namespace ExchangeMailBoxCleaner
 
         private void InitializeComponent()
         {
-            System.Drawing.Font tahoma = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            System.Drawing.Color labelBack = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
             this.btn_cancel = new System.Windows.Forms.PictureBox();
             this.btn_proceed = new System.Windows.Forms.PictureBox();
             this.lbl_company = new System.Windows.Forms.Label();
@@ -55,8 +53,8 @@ namespace ExchangeMailBoxCleaner
             // 
             // lbl_company
             // 
-            this.lbl_company.BackColor = labelBack;
-            this.lbl_company.Font = tahoma;
+            this.lbl_company.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
+            this.lbl_company.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lbl_company.ForeColor = System.Drawing.SystemColors.Highlight;
             this.lbl_company.Location = new System.Drawing.Point(30, 63);
             this.lbl_company.Name = "lbl_company";
@@ -65,8 +63,8 @@ namespace ExchangeMailBoxCleaner
             // 
             // lbl_user
             // 
-            this.lbl_user.BackColor = labelBack;
-            this.lbl_user.Font = tahoma;
+            this.lbl_user.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
+            this.lbl_user.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lbl_user.ForeColor = System.Drawing.SystemColors.Highlight;
             this.lbl_user.Location = new System.Drawing.Point(30, 103);
             this.lbl_user.Name = "lbl_user";
@@ -75,8 +73,8 @@ namespace ExchangeMailBoxCleaner
             // 
             // lbl_serial
             // 
-            this.lbl_serial.BackColor = labelBack;
-            this.lbl_serial.Font = tahoma;
+            this.lbl_serial.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
+            this.lbl_serial.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lbl_serial.ForeColor = System.Drawing.SystemColors.Highlight;
             this.lbl_serial.Location = new System.Drawing.Point(30, 143);
             this.lbl_serial.Name = "lbl_serial";
@@ -85,7 +83,7 @@ namespace ExchangeMailBoxCleaner
             // 
             // txt_company
             // 
-            this.txt_company.Font = tahoma;
+            this.txt_company.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txt_company.Location = new System.Drawing.Point(150, 60);
             this.txt_company.Name = "txt_company";
             this.txt_company.Size = new System.Drawing.Size(240, 22);
@@ -93,7 +91,7 @@ namespace ExchangeMailBoxCleaner
             // 
             // txt_user
             // 
-            this.txt_user.Font = tahoma;
+            this.txt_user.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txt_user.Location = new System.Drawing.Point(150, 100);
             this.txt_user.Name = "txt_user";
             this.txt_user.Size = new System.Drawing.Size(240, 22);
@@ -101,7 +99,7 @@ namespace ExchangeMailBoxCleaner
             // 
             // txt_serial
             // 
-            this.txt_serial.Font = tahoma;
+            this.txt_serial.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txt_serial.Location = new System.Drawing.Point(150, 140);
             this.txt_serial.Name = "txt_serial";
             this.txt_serial.Size = new System.Drawing.Size(240, 22);

@@ -13,8 +13,6 @@ namespace ExchangeMailBoxCleaner
 
         private void InitializeComponent()
         {
-            System.Drawing.Font tahoma = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            System.Drawing.Color labelBack = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
             this.btn_next = new System.Windows.Forms.PictureBox();
             this.label3 = new System.Windows.Forms.Label();
             this.lbl_domain = new System.Windows.Forms.Label();
@@ -42,8 +40,8 @@ namespace ExchangeMailBoxCleaner
             // 
             // label3
             // 
-            this.label3.BackColor = labelBack;
-            this.label3.Font = tahoma;
+            this.label3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
+            this.label3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label3.ForeColor = System.Drawing.SystemColors.Highlight;
             this.label3.Location = new System.Drawing.Point(12, 66);
             this.label3.Name = "label3";
@@ -52,8 +50,8 @@ namespace ExchangeMailBoxCleaner
             // 
             // lbl_domain
             // 
-            this.lbl_domain.BackColor = labelBack;
-            this.lbl_domain.Font = tahoma;
+            this.lbl_domain.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
+            this.lbl_domain.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lbl_domain.ForeColor = System.Drawing.SystemColors.Highlight;
             this.lbl_domain.Location = new System.Drawing.Point(100, 133);
             this.lbl_domain.Name = "lbl_domain";
@@ -62,8 +60,8 @@ namespace ExchangeMailBoxCleaner
             // 
             // lbl_user
             // 
-            this.lbl_user.BackColor = labelBack;
-            this.lbl_user.Font = tahoma;
+            this.lbl_user.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
+            this.lbl_user.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lbl_user.ForeColor = System.Drawing.SystemColors.Highlight;
             this.lbl_user.Location = new System.Drawing.Point(100, 173);
             this.lbl_user.Name = "lbl_user";
@@ -72,8 +70,8 @@ namespace ExchangeMailBoxCleaner
             // 
             // lbl_password
             // 
-            this.lbl_password.BackColor = labelBack;
-            this.lbl_password.Font = tahoma;
+            this.lbl_password.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(237)))), ((int)(((byte)(250)))));
+            this.lbl_password.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lbl_password.ForeColor = System.Drawing.SystemColors.Highlight;
             this.lbl_password.Location = new System.Drawing.Point(100, 213);
             this.lbl_password.Name = "lbl_password";
@@ -82,7 +80,7 @@ namespace ExchangeMailBoxCleaner
             // 
             // txt_domain
             // 
-            this.txt_domain.Font = tahoma;
+            this.txt_domain.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txt_domain.Location = new System.Drawing.Point(220, 130);
             this.txt_domain.Name = "txt_domain";
             this.txt_domain.Size = new System.Drawing.Size(240, 22);
@@ -90,7 +88,7 @@ namespace ExchangeMailBoxCleaner
             // 
             // txt_user
             // 
-            this.txt_user.Font = tahoma;
+            this.txt_user.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txt_user.Location = new System.Drawing.Point(220, 170);
             this.txt_user.Name = "txt_user";
             this.txt_user.Size = new System.Drawing.Size(240, 22);
@@ -98,7 +96,7 @@ namespace ExchangeMailBoxCleaner
             // 
             // txt_password
             // 
-            this.txt_password.Font = tahoma;
+            this.txt_password.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txt_password.Location = new System.Drawing.Point(220, 210);
             this.txt_password.Name = "txt_password";
             this.txt_password.PasswordChar = '*';
