@@ -13,6 +13,7 @@ namespace ExchangeMailBoxCleaner
         /// </summary>
         public static string findOrganisation(string user)
         {
+            SearchResultCollection resultCol = null;
             try
             {
                 DirectoryEntry entry = new DirectoryEntry("LDAP://RootDSE");
@@ -32,7 +33,7 @@ namespace ExchangeMailBoxCleaner
                 deSearch.PropertiesToLoad.Add("msexchhomeservername");
 
                 SearchResult result;
-                SearchResultCollection resultCol = deSearch.FindAll();
+                resultCol = deSearch.FindAll();
                 if (resultCol != null)
                 {
                     for (int counter = 0; counter < resultCol.Count; counter++)
@@ -85,6 +86,11 @@ namespace ExchangeMailBoxCleaner
             {
                 Logging.writeLog("Unable to get main organisation for:" + user +",Error:" + e.Message, Logging.ERROR);
             }
+            finally
+            {
+                // The garbage collector does not release a result collection.
+                if (resultCol != null) resultCol.Dispose();
+            }
 
             return "";
         }
@@ -115,9 +121,9 @@ namespace ExchangeMailBoxCleaner
 
                 for (int i = 0; i < adsSearchResult.GetDirectoryEntry().Properties["memberof"].Count; i++)
                 {
-                    // This is a substring match on each group's distinguished name, so any group
-                    // whose name contains "Administrator" passes.
-                    if (((object[])adsSearchResult.GetDirectoryEntry().Properties["memberof"].Value).GetValue(i).ToString().Contains("Administrator"))
+                    // Only the group's own name counts: its distinguished name must begin with
+                    // "CN=Administrators,".
+                    if (adsSearchResult.GetDirectoryEntry().Properties["memberof"][i].ToString().StartsWith("CN=Administrators,", StringComparison.OrdinalIgnoreCase))
                         return;
                 }
                 //If control comes here implies that current user is not member of the Administrator's group.
@@ -141,6 +147,7 @@ namespace ExchangeMailBoxCleaner
         public static ArrayList GetAllADDomainUsers()
         {
             ArrayList userList = new ArrayList();
+            SearchResultCollection resultCol = null;
 
             try
             {
@@ -154,7 +161,7 @@ namespace ExchangeMailBoxCleaner
                 deSearch.PropertiesToLoad.Add("distinguishedName");
 
                 SearchResult result;
-                SearchResultCollection resultCol = deSearch.FindAll();
+                resultCol = deSearch.FindAll();
                 if (resultCol != null)
                 {
                     for (int counter = 0; counter < resultCol.Count; counter++)
@@ -199,6 +206,10 @@ namespace ExchangeMailBoxCleaner
             catch (Exception e)
             {
                 Alerts.showError(e.ToString());
+            }
+            finally
+            {
+                if (resultCol != null) resultCol.Dispose();
             }
             return userList;
         }

@@ -25,12 +25,7 @@ namespace ExchangeMailBoxCleaner
                 fs.Seek(fs.Length, SeekOrigin.Begin);
 
                 String content = "[" + getTypeString(type) + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
-                Char[] chars = content.ToCharArray();
-                byte[] bytes = new byte[chars.Length];
-                for (int i = 0; i < chars.Length; i++)
-                {
-                    bytes[i] = (byte)chars[i];
-                }
+                byte[] bytes = Encoding.UTF8.GetBytes(content);
 
                 fs.Write(bytes, 0, bytes.Length);
                 fs.Flush();

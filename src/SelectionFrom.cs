@@ -265,9 +265,9 @@ namespace ExchangeMailBoxCleaner
         private void displayWaitForm()
         {
             frmWait = new WaitForm();
-            frmWait.ShowDialog();
             frmWait.StartPosition = FormStartPosition.CenterScreen;
             frmWait.TopMost = true;
+            frmWait.ShowDialog();
         }
 
         /// <summary>

@@ -46,15 +46,15 @@ namespace ExchangeMailBoxCleaner
 
         public static string getNumberString(int num)
         {
-            if (num == 1)
+            if (num % 10 == 1 && num % 100 != 11)
             {
                 return num + "st";
             }
-            else if (num == 2)
+            else if (num % 10 == 2 && num % 100 != 12)
             {
                 return num + "nd";
             }
-            else if (num == 3)
+            else if (num % 10 == 3 && num % 100 != 13)
             {
                 return num + "rd";
             }
