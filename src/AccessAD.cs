@@ -19,9 +19,9 @@ namespace ExchangeMailBoxCleaner
                 DirectoryEntry entry = new DirectoryEntry("LDAP://RootDSE");
                 // defaultNamingContext limits the search to the domain of the current logon, not
                 // the whole forest.
-                string rootDomainNamingContext = entry.Properties["defaultNamingContext"][0].ToString();
+                string defaultNamingContext = entry.Properties["defaultNamingContext"][0].ToString();
 
-                entry = new DirectoryEntry("LDAP://" + rootDomainNamingContext);
+                entry = new DirectoryEntry("LDAP://" + defaultNamingContext);
 
                 DirectorySearcher deSearch = new DirectorySearcher(entry);
                 // Matches plain users, mailbox users, contacts, groups and public folders with
@@ -152,8 +152,8 @@ namespace ExchangeMailBoxCleaner
             try
             {
                 DirectoryEntry entry = new DirectoryEntry("LDAP://RootDSE");
-                string rootDomainNamingContext = entry.Properties["defaultNamingContext"][0].ToString();
-                entry = new DirectoryEntry("LDAP://" + rootDomainNamingContext);
+                string defaultNamingContext = entry.Properties["defaultNamingContext"][0].ToString();
+                entry = new DirectoryEntry("LDAP://" + defaultNamingContext);
 
                 DirectorySearcher deSearch = new DirectorySearcher(entry);
                 deSearch.Filter = "(&(mailnickname=*)(|(&(objectCategory=person)(objectClass=user)(!(homeMDB=*))(!(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=user)(|(homeMDB=*)(msExchHomeServerName=*)))(&(objectCategory=person)(objectClass=contact))(objectCategory=group)(objectCategory=publicFolder)))";
@@ -191,9 +191,7 @@ namespace ExchangeMailBoxCleaner
                                         int loc1 = DN.IndexOf("OU=") + 3;
                                         int loc2 = DN.IndexOf(",", loc1);
 
-                                        int cnt = (loc2 - loc1);
-
-                                        userBean.ou = DN.Substring(loc1, cnt);
+                                        userBean.ou = DN.Substring(loc1, loc2 - loc1);
                                     }
 
                                 }
