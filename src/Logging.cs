@@ -18,7 +18,6 @@ namespace ExchangeMailBoxCleaner
             try
             {
                 String filename = GlobalParameters.APP_PATH + "\\Logs\\" + getLogFileName() + ".log";
-                FileInfo finfo = new FileInfo(filename);
                 FileStream fs = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 // OpenOrCreate starts at position zero, so seeking to the end makes each write
                 // append instead of overwriting.
