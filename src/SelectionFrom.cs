@@ -45,7 +45,7 @@ namespace ExchangeMailBoxCleaner
                 System.Threading.Thread.Sleep(500);
             }
 
-            frmWait.lblProcess.Invoke(new setProcess(setProcessInLable), "Loading Exchange Mailboxes...");
+            frmWait.lblProcess.Invoke(new setProcess(setProcessInLabel), "Loading Exchange Mailboxes...");
 
             ArrayList allOthers = new ArrayList();
 
@@ -285,11 +285,11 @@ namespace ExchangeMailBoxCleaner
         /// </summary>
         private void SelectionFrom_Shown(object sender, EventArgs e)
         {
-            Thread loginThread = new Thread(delegate() { loadData(); });
-            loginThread.IsBackground = true;
+            Thread loadThread = new Thread(delegate() { loadData(); });
+            loadThread.IsBackground = true;
             // The apartment state must be set before Start.
-            loginThread.SetApartmentState(ApartmentState.MTA);
-            loginThread.Start();
+            loadThread.SetApartmentState(ApartmentState.MTA);
+            loadThread.Start();
             displayWaitForm();
             if (root != null)
             {
@@ -304,7 +304,7 @@ namespace ExchangeMailBoxCleaner
 
         private delegate void setProcess(string text);
 
-        private static void setProcessInLable(string text)
+        private static void setProcessInLabel(string text)
         {
             frmWait.lblProcess.Text = text;
         }
