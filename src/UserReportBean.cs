@@ -92,7 +92,7 @@ namespace ExchangeMailBoxCleaner
 
 
 
-        public Hashtable getErrros()
+        public Hashtable getErrors()
 
         {
 

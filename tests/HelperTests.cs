@@ -71,8 +71,8 @@ namespace ExchangeMailBoxCleaner.Tests
             {
                 folder.addError("message" + i, "error");
             }
-            Assert.Equal(500, folder.getErrros().Count);
-            Assert.False(folder.getErrros().ContainsKey("message500"));
+            Assert.Equal(500, folder.getErrors().Count);
+            Assert.False(folder.getErrors().ContainsKey("message500"));
 
             UserReportBean report = new UserReportBean();
             report.addUserFolder(folder);
